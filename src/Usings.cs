@@ -1,0 +1,4 @@
+global using JetBrains.Annotations;
+global using System.Diagnostics.CodeAnalysis;
+global using Microsoft.CodeAnalysis;
+global using System.Runtime.CompilerServices;
