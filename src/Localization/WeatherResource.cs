@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.Weather.Localization;
+
+public class WeatherResource
+{
+}

@@ -1,0 +1,9 @@
+using System;
+using Volo.Abp.Application.Dtos;
+
+namespace Zalvotia.Ics.Weather.Records.Dtos;
+
+public class WeatherNowRecordPagedAndSortedResultRequestDto : PagedAndSortedResultRequestDto
+{
+    public Guid? AreaId { get; set; }
+}

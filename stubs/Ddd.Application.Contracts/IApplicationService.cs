@@ -1,0 +1,6 @@
+// Stand-in for ABP's Volo.Abp.Ddd.Application.Contracts package, which the registry does not serve.
+namespace Volo.Abp.Application.Services;
+
+public interface IApplicationService : IRemoteService
+{
+}
